@@ -59,8 +59,9 @@ public static class Player {
 		GUI.drawn.Clear();
 		foreach (var script in scripts) script.SendMessage("Update");
 		foreach (var script in scripts) script.SendMessage("OnGUI");
+		if (shown != null && sincePrint.Elapsed.TotalSeconds < 1) return;
 		var text = "== " + scene + " ==\n" + string.Concat(scripts.Select(script => script.GetType().Name + " rotation " + script.transform.eulerAngles + "\n")) + string.Join("\n", GUI.drawn);
-		if (text != shown && (shown == null || sincePrint.Elapsed.TotalSeconds >= 1)) {
+		if (text != shown) {
 			Console.WriteLine(text);
 			shown = text;
 			sincePrint.Restart();
