@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class Menu : MonoBehaviour {
 
-	public GUIStyle STYLE1; //ZMIENNE styL
+	public GUIStyle STYLE1; //ZMIENNE styl
 	public GUIStyle STYLE2;
 	public GUIStyle STYLE3;
 
